@@ -84,13 +84,13 @@ namespace AsiHpi
 
             // The block is looked up by its ASCII name "GPIO" on the mixer. Failure here throws,
             // unlike a missing inputs or outputs parameter further down.
-            ushort mixerErr = RawHpi.HPI_Object_BlockHandle(mixer.Handle, 111, 0, 0, 0, Encoding.ASCII.GetBytes("GPIO"), out hBlock);
+            ushort mixerErr = RawHpi.HPI_Object_BlockHandle(mixer.Handle, 111, 0, 0, 0, Encoding.ASCII.GetBytes("GPIO\0"), out hBlock);
             if (mixerErr != 0)
             {
                 throw new HpiException(mixerErr);
             }
 
-            mixerErr = RawHpi.HPI_Object_ParameterHandle(mixer.Handle, hBlock, Encoding.ASCII.GetBytes("Outputs"), out hOutputs);
+            mixerErr = RawHpi.HPI_Object_ParameterHandle(mixer.Handle, hBlock, Encoding.ASCII.GetBytes("Outputs\0"), out hOutputs);
             // A missing "Outputs" parameter is not an error. It leaves the block with no outputs,
             // so Outputs stays empty.
             if (mixerErr == 0) {
@@ -118,7 +118,7 @@ namespace AsiHpi
                 hOutputs = 0;
                 numOutputs = (UIntPtr)0;
             }
-            mixerErr = RawHpi.HPI_Object_ParameterHandle(mixer.Handle, hBlock, Encoding.ASCII.GetBytes("Inputs"), out hInputs);
+            mixerErr = RawHpi.HPI_Object_ParameterHandle(mixer.Handle, hBlock, Encoding.ASCII.GetBytes("Inputs\0"), out hInputs);
             if (mixerErr == 0)
             {
                 UIntPtr nSize = UIntPtr.Zero;
