@@ -41,8 +41,7 @@ struct parameter {
 struct adapter {
     uint16_t index, type, version, out_streams, in_streams;
     uint32_t serial;
-    int has_gpio;
-    struct parameter gpio[2];  /* the outputs, then the inputs */
+    struct parameter gpio[2];  /* the outputs, then the inputs; no bytes: no GPIO block */
 };
 
 static uint32_t driver_version;
@@ -94,7 +93,6 @@ __attribute__((constructor)) static void load_layout(void)
         a->out_streams = (uint16_t)strtoul(f[4], NULL, 10);
         a->in_streams = (uint16_t)strtoul(f[5], NULL, 10);
         if (n == 8) {
-            a->has_gpio = 1;
             a->gpio[0].bytes = f[6];
             a->gpio[0].count = strlen(f[6]);
             a->gpio[1].bytes = f[7];
@@ -130,7 +128,7 @@ static struct parameter *find_parameter(uint32_t h)
 {
     int kind = (int)(h >> 16);
     struct adapter *a = (kind == KIND_OUTPUTS || kind == KIND_INPUTS) ? from_handle(h, kind) : NULL;
-    if (a == NULL || !a->has_gpio || a->gpio[kind - KIND_OUTPUTS].count == 0) {
+    if (a == NULL || a->gpio[kind - KIND_OUTPUTS].count == 0) {
         return NULL;
     }
     return &a->gpio[kind - KIND_OUTPUTS];
@@ -222,7 +220,7 @@ uint16_t HPI_Object_BlockHandle(uint32_t hMixer, uint16_t wSrcNodeType, uint16_t
     if (a == NULL) {
         return HPI_ERROR_INVALID_HANDLE;
     }
-    if (!a->has_gpio || wSrcNodeType != HPI_SOURCENODE_ADAPTER || wSrcNodeTypeIndex != 0
+    if (a->gpio[0].bytes == NULL || wSrcNodeType != HPI_SOURCENODE_ADAPTER || wSrcNodeTypeIndex != 0
         || wDstNodeType != 0 || wDstNodeTypeIndex != 0 || strcmp(block_name, "GPIO") != 0) {
         return HPI_ERROR_INVALID_CONTROL;
     }
