@@ -251,16 +251,12 @@ namespace AsiHpi
             }
         }
         /// <summary>
-        /// The close runs on the finalizer thread. A failed close throws from the finalizer, and an
-        /// exception escaping a finalizer ends the process.
+        /// The close runs on the finalizer thread, where an escaping exception would end the
+        /// process, so the code of a failed close is dropped.
         /// </summary>
         ~Mixer() {
             if (openError == 0) {
-                ushort mixerErr = RawHpi.HPI_MixerClose(IntPtr.Zero, hMixer);
-                if (mixerErr != 0)
-                {
-                    throw new HpiException(mixerErr);
-                }
+                RawHpi.HPI_MixerClose(IntPtr.Zero, hMixer);
             }
         }
         public UInt32 Handle {
@@ -292,16 +288,12 @@ namespace AsiHpi
             }
         }
         /// <summary>
-        /// Same pattern as Mixer: close only after a successful open. A throw here is also
-        /// unhandled on the finalizer thread.
+        /// Same pattern as Mixer: close only after a successful open, and drop the code of a
+        /// failed close on the finalizer thread.
         /// </summary>
         ~Adapter() {
             if (openError == 0) {
-                ushort mixerErr = RawHpi.HPI_AdapterClose(IntPtr.Zero, adapterIndex);
-                if (mixerErr != 0)
-                {
-                    throw new HpiException(mixerErr);
-                }
+                RawHpi.HPI_AdapterClose(IntPtr.Zero, adapterIndex);
             }
         }
         public ushort Index {

@@ -328,7 +328,7 @@ out UInt32 phParameter
         /// </summary>
         [DllImport(AsiHpiDllName)]
         [SuppressUnmanagedCodeSecurity]
-        internal static extern ushort HPI_AsyncEventWait(IntPtr phSubSys, UInt32 hAsync, UInt16 wMaximumEvents, ref HPI_ASYNC_EVENT pEvents, out UInt16 pwNumberReturned);
+        internal static extern ushort HPI_AsyncEventWait(IntPtr phSubSys, UInt32 hAsync, UInt16 wMaximumEvents, [MarshalAs(UnmanagedType.LPStruct)] HPI_ASYNC_EVENT pEvents, out UInt16 pwNumberReturned);
 
         [DllImport(AsiHpiDllName)]
         [SuppressUnmanagedCodeSecurity]
@@ -339,7 +339,7 @@ out UInt32 phParameter
         /// </summary>
         [DllImport(AsiHpiDllName)]
         [SuppressUnmanagedCodeSecurity]
-        internal static extern ushort HPI_AsyncEventGet(IntPtr phSubSys, UInt32 hAsync, UInt16 wMaximumEvents, ref HPI_ASYNC_EVENT pEvents, out UInt16 pwNumberReturned);
+        internal static extern ushort HPI_AsyncEventGet(IntPtr phSubSys, UInt32 hAsync, UInt16 wMaximumEvents, [MarshalAs(UnmanagedType.LPStruct)] HPI_ASYNC_EVENT pEvents, out UInt16 pwNumberReturned);
 
         /// <summary>
         /// The returned handle is used by every other OutStream call. Release it with

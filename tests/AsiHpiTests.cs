@@ -106,7 +106,7 @@ namespace AsiHpi.Tests
         }
 
         /// <summary>
-        /// A close that fails throws on the finalizer thread and ends the test run.
+        /// A finalizer that throws, such as on a close that the driver lacks, ends the test run.
         /// </summary>
         [Fact]
         public void FinalizersCloseTheMixerAndAdapterAndFreeTheSubsystem()
