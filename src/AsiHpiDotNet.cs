@@ -84,7 +84,7 @@ namespace AsiHpi
 
             // The block is looked up by its ASCII name "GPIO" on the mixer. Failure here throws,
             // unlike a missing inputs or outputs parameter further down.
-            ushort mixerErr = RawHpi.HPI_Object_BlockHandle(mixer.Handle, 111, 0, 0, 0, Encoding.ASCII.GetBytes("GPIO\0"), out hBlock);
+            ushort mixerErr = RawHpi.HPI_Object_BlockHandle(mixer.Handle, (ushort)RawHpi.HPI_SOURCENODES.HPI_SOURCENODE_ADAPTER, 0, 0, 0, Encoding.ASCII.GetBytes("GPIO\0"), out hBlock);
             if (mixerErr != 0)
             {
                 throw new HpiException(mixerErr);
@@ -99,7 +99,7 @@ namespace AsiHpi
                 // The element count goes into numOutputs and the reported size into nSize. Because
                 // values are one byte each, the two must be equal, and the check below rejects
                 // anything else.
-                mixerErr = RawHpi.HPI_Object_GetInfo(hOutputs, 11, 1, IntPtr.Zero, ref nSize, ref numOutputs);
+                mixerErr = RawHpi.HPI_Object_GetInfo(hOutputs, (uint)RawHpi.e_entity_type.entity_type_boolean, (uint)RawHpi.e_entity_role.entity_role_value, IntPtr.Zero, ref nSize, ref numOutputs);
                 if (mixerErr != 0)
                 {
                     throw new HpiException(mixerErr);
@@ -123,7 +123,7 @@ namespace AsiHpi
             {
                 UIntPtr nSize = UIntPtr.Zero;
                 numInputs = UIntPtr.Zero;
-                mixerErr = RawHpi.HPI_Object_GetInfo(hInputs, 11, 1, IntPtr.Zero, ref nSize, ref numInputs);
+                mixerErr = RawHpi.HPI_Object_GetInfo(hInputs, (uint)RawHpi.e_entity_type.entity_type_boolean, (uint)RawHpi.e_entity_role.entity_role_value, IntPtr.Zero, ref nSize, ref numInputs);
                 if (mixerErr != 0)
                 {
                     throw new HpiException(mixerErr);
@@ -165,14 +165,14 @@ namespace AsiHpi
             byte[] data = new byte[(uint)numOutputs];
             // Outputs are read as one array with a byte per output, so even a single output needs
             // the whole array of numOutputs bytes.
-            ushort mixerErr = RawHpi.HPI_Object_GetValue(hOutputs, 11, numOutputs, data, numOutputs);
+            ushort mixerErr = RawHpi.HPI_Object_GetValue(hOutputs, (uint)RawHpi.e_entity_type.entity_type_boolean, numOutputs, data, numOutputs);
             if (mixerErr != 0)
             {
                 throw new HpiException(mixerErr);
             }
             // Only a byte equal to 'T' counts as on. Any other byte, including 'F', reads as
             // false.
-            if (data[(uint)nOutput] == /* 'T' */ 84)
+            if (data[(uint)nOutput] == (byte)'T')
             {
                 return true;
             } else
@@ -186,27 +186,27 @@ namespace AsiHpi
             // written back unchanged when one byte changes.
             byte[] data = new byte[(uint)numOutputs];
             bool TrueFalse = false;
-            ushort mixerErr = RawHpi.HPI_Object_GetValue(hOutputs, 11, numOutputs, data, numOutputs);
+            ushort mixerErr = RawHpi.HPI_Object_GetValue(hOutputs, (uint)RawHpi.e_entity_type.entity_type_boolean, numOutputs, data, numOutputs);
             if (mixerErr != 0)
             {
                 throw new HpiException(mixerErr);
             }
             // The earlier state is taken before it is overwritten, so the return value is the
             // output's value before the set, not the new one.
-            if (data[(uint)nOutput] == /* 'T' */ 84)
+            if (data[(uint)nOutput] == (byte)'T')
             {
                 TrueFalse = true;
             }
             if (Value)
             {
-                data[(uint)nOutput] = /* 'T' */ 84;
+                data[(uint)nOutput] = (byte)'T';
             } else
             {
-                data[(uint)nOutput] = /* 'F' */ 70;
+                data[(uint)nOutput] = (byte)'F';
             }
             // Another write between the read above and this call would be undone, because the
             // stale bytes for the other outputs are sent back.
-            mixerErr = RawHpi.HPI_Object_SetValue(hOutputs, 11, numOutputs, data, numOutputs);
+            mixerErr = RawHpi.HPI_Object_SetValue(hOutputs, (uint)RawHpi.e_entity_type.entity_type_boolean, numOutputs, data, numOutputs);
             if (mixerErr != 0)
             {
                 throw new HpiException(mixerErr);
@@ -217,12 +217,12 @@ namespace AsiHpi
         public bool GetInputValue(UIntPtr nInput)
         {
             byte[] data = new byte[(uint)numInputs];
-            ushort mixerErr = RawHpi.HPI_Object_GetValue(hInputs, 11, numInputs, data, numInputs);
+            ushort mixerErr = RawHpi.HPI_Object_GetValue(hInputs, (uint)RawHpi.e_entity_type.entity_type_boolean, numInputs, data, numInputs);
             if (mixerErr != 0)
             {
                 throw new HpiException(mixerErr);
             }
-            if (data[(uint)nInput] == /* 'T' */ 84)
+            if (data[(uint)nInput] == (byte)'T')
             {
                 return true;
             }
@@ -241,7 +241,7 @@ namespace AsiHpi
         /// This starts as a nonzero code so that the finalizer skips the close call unless the open
         /// succeeded.
         /// </summary>
-        private ushort openError = 104;
+        private ushort openError = (ushort)RawHpi.HPI_ERROR_CODES.HPI_ERROR_OBJ_NOT_OPEN;
 
         public Mixer(Adapter _adapter) {
             adapter = _adapter;
@@ -277,7 +277,7 @@ namespace AsiHpi
         /// This starts as a nonzero code so that the finalizer and GetInfo treat the adapter as not
         /// open unless HPI_AdapterOpen returned zero.
         /// </summary>
-        private ushort openError = 104;
+        private ushort openError = (ushort)RawHpi.HPI_ERROR_CODES.HPI_ERROR_OBJ_NOT_OPEN;
 
         public Adapter(HpiSubsystem ss, ushort i) {
             subsys = ss;
