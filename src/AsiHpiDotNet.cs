@@ -185,7 +185,7 @@ namespace AsiHpi
             // This is read-modify-write. The whole array is fetched so the other outputs are
             // written back unchanged when one byte changes.
             byte[] data = new byte[(uint)numOutputs];
-            bool TrueFalse = false;
+            bool wasOn = false;
             ushort mixerErr = RawHpi.HPI_Object_GetValue(hOutputs, (uint)RawHpi.e_entity_type.entity_type_boolean, numOutputs, data, numOutputs);
             if (mixerErr != 0)
             {
@@ -195,7 +195,7 @@ namespace AsiHpi
             // output's value before the set, not the new one.
             if (data[(uint)nOutput] == (byte)'T')
             {
-                TrueFalse = true;
+                wasOn = true;
             }
             if (Value)
             {
@@ -211,7 +211,7 @@ namespace AsiHpi
             {
                 throw new HpiException(mixerErr);
             }
-            return TrueFalse;
+            return wasOn;
         }
 
         public bool GetInputValue(UIntPtr nInput)
@@ -308,15 +308,15 @@ namespace AsiHpi
             {
                 throw new HpiException(openError);
             }
-            ushort pwVersion, pwSerialNumber, pwType;
-            uint pwNumIStreams;
-            ushort pwNumOStreams;
-            ushort mixerErr = RawHpi.HPI_AdapterGetInfo(IntPtr.Zero, adapterIndex, out pwVersion, out pwSerialNumber, out pwType, out pwNumIStreams, out pwNumOStreams);
-            if (mixerErr != 0)
+            ushort pwNumOutStreams, pwNumInStreams, pwVersion;
+            uint pdwSerialNumber;
+            ushort pwAdapterType;
+            ushort rc = RawHpi.HPI_AdapterGetInfo(IntPtr.Zero, adapterIndex, out pwNumOutStreams, out pwNumInStreams, out pwVersion, out pdwSerialNumber, out pwAdapterType);
+            if (rc != 0)
             {
-                throw new HpiException(mixerErr);
+                throw new HpiException(rc);
             }
-            return Tuple.Create(pwVersion, pwSerialNumber, pwType, pwNumIStreams, pwNumOStreams);
+            return Tuple.Create(pwNumOutStreams, pwNumInStreams, pwVersion, pdwSerialNumber, pwAdapterType);
         }
 
         public Mixer OpenMixer() {
