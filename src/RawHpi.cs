@@ -105,7 +105,7 @@ namespace AsiHpi
         /// <summary>
         /// value_size and value_count are in-out. The caller passes the buffer capacity, and the
         /// driver rewrites the values on return. A zero pointer with zero size can be used to learn
-        /// the required size, provided the driver reports it; the shown code does not enforce this.
+        /// the required size, provided the driver reports it.
         /// </summary>
         [DllImport(AsiHpiDllName)]
         [SuppressUnmanagedCodeSecurity]
@@ -689,12 +689,11 @@ out UInt32 phParameter
         internal static extern ushort HPI_MeterGetPeak(IntPtr phSubSys, UInt32 hControl, [MarshalAs(UnmanagedType.LPArray)] Int16[] anPeak0_01dB);
 
         /// <summary>
-        /// Same array length rule as HPI_MeterGetPeak. The values are RMS levels even though the
-        /// parameter name says peak.
+        /// Same array length rule as HPI_MeterGetPeak. The values are RMS levels.
         /// </summary>
         [DllImport(AsiHpiDllName)]
         [SuppressUnmanagedCodeSecurity]
-        internal static extern ushort HPI_MeterGetRms(IntPtr phSubSys, UInt32 hControl, [MarshalAs(UnmanagedType.LPArray)] Int16[] anPeak0_01dB);
+        internal static extern ushort HPI_MeterGetRms(IntPtr phSubSys, UInt32 hControl, [MarshalAs(UnmanagedType.LPArray)] Int16[] anRms0_01dB);
 
         /// <summary>
         /// Attack and decay are 16-bit unsigned values. The RMS ballistics are set separately.
